@@ -402,11 +402,11 @@ namespace CurrencyConverter2005
         {
             try
             {
-                Stream stm = File.OpenRead(FileName);
-                XmlSerializer xmls = new XmlSerializer(type, extraTypes);
-                object retVal = xmls.Deserialize(stm);
-                stm.Close();
-                return retVal;
+                using (Stream stm = File.OpenRead(FileName))
+                {
+                    XmlSerializer xmls = new XmlSerializer(type, extraTypes);
+                    return xmls.Deserialize(stm);
+                }
             }
             catch
             {

@@ -793,6 +793,7 @@ namespace CurrencyConverter2005
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 268);
+            this.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.panelLogoCalc);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

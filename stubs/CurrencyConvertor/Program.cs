@@ -38,7 +38,7 @@ static class Program
             {
                 context.Response.StatusCode = 500;
                 body = "<soap:Fault><faultcode>soap:Server</faultcode><faultstring>" +
-                    System.Security.SecurityElement.Escape(ex.Message) + "</faultstring></soap:Fault>";
+                    System.Security.SecurityElement.Escape(ex.Message) + "</faultstring><detail /></soap:Fault>";
             }
             byte[] bytes = Encoding.UTF8.GetBytes(
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope " +

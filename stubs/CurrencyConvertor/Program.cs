@@ -29,7 +29,8 @@ static class Program
                 request.Load(context.Request.InputStream);
                 string from = request.GetElementsByTagName("FromCurrency", Ns)[0].InnerText;
                 string to = request.GetElementsByTagName("ToCurrency", Ns)[0].InnerText;
-                double rate = Units(args[1], to) / Units(args[1], from);
+                string[] table = File.ReadAllLines(args[1]);
+                double rate = Units(table, to) / Units(table, from);
                 body = "<ConversionRateResponse xmlns=\"" + Ns + "\"><ConversionRateResult>" +
                     rate.ToString("R", CultureInfo.InvariantCulture) +
                     "</ConversionRateResult></ConversionRateResponse>";
@@ -51,9 +52,9 @@ static class Program
     }
 
     // Units of the currency per US dollar, from the table's line for its code.
-    static double Units(string table, string code)
+    static double Units(string[] table, string code)
     {
-        foreach (string line in File.ReadAllLines(table))
+        foreach (string line in table)
         {
             string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 2 && parts[0] == code)

@@ -322,6 +322,10 @@ namespace CurrencyConverter2005
                 // Parsing follows the current culture. Empty or non-numeric input throws and is
                 // reported in the message box.
                 double amount = double.Parse(this.txtAmount.Text);
+                if (currentRate == double.MinValue)
+                {
+                    throw new InvalidOperationException("Select Country 1 and Country 2 first.");
+                }
                 // The amount is in the source currency. For example, 100 at a rate of 1.25 gives
                 // 125.
                 double output = amount * currentRate;

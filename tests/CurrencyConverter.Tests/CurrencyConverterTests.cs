@@ -77,6 +77,28 @@ public class CurrencyConverterTests
         Find<ComboBox>(form, "cmbCountry2").SelectedItem = to;
     }
 
+    // Clicks the button and closes the message box that the click shows; returns its caption, or
+    // null when none was shown.
+    static string ClickAndCloseMessageBox(Button button)
+    {
+        string caption = null;
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 100;
+        timer.Tick += delegate
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CurrencyConverter));
+            if (box != null)
+            {
+                caption = box.Text;
+                box.Close();
+            }
+        };
+        timer.Start();
+        button.PerformClick();
+        timer.Dispose();
+        return caption;
+    }
+
     [Fact]
     public void StartsOnGetRatesWithEveryCurrencyListed()
     {
@@ -140,12 +162,15 @@ public class CurrencyConverterTests
         CurrencyConverter form = Start();
         GetRate(form, Currency.USD, Currency.EUR);
         GetRate(form, Currency.USD, Currency.GBP);
+        Find<TabControl>(form, "tabControl1").SelectedIndex = 0;
+        Find<TextBox>(form, "txtAmount").Text = "100";
+        Assert.Equal("Currency Converter Error", ClickAndCloseMessageBox(Find<Button>(form, "btnConvert")));
+        Assert.Equal("", Find<TextBox>(form, "txtResult").Text);
         SelectPair(form, Currency.USD, Currency.GBP);
         ComboBox targets = Find<ComboBox>(form, "cmbCountry2");
         Assert.True(targets.Enabled);
         Assert.Equal(new object[] { Currency.EUR, Currency.GBP }, targets.Items.Cast<object>());
         Assert.StartsWith("Selected Rate: " + 0.5.ToString() + " updated on ", Find<Label>(form, "lblRateCalc").Text);
-        Find<TextBox>(form, "txtAmount").Text = "100";
         Find<Button>(form, "btnConvert").PerformClick();
         Assert.Equal("50", Find<TextBox>(form, "txtResult").Text);
         form.Close();

@@ -376,11 +376,13 @@ namespace CurrencyConverter2005
             {
                 stm = File.Create(FileName);
             }
-            stm.SetLength(0);
+            using (stm)
+            {
+                stm.SetLength(0);
 
-            XmlSerializer xmls = new XmlSerializer(o.GetType(), extraTypes);
-            xmls.Serialize(stm, o);
-            stm.Close();
+                XmlSerializer xmls = new XmlSerializer(o.GetType(), extraTypes);
+                xmls.Serialize(stm, o);
+            }
         }
 
         /// <summary>
